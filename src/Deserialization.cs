@@ -122,8 +122,8 @@ namespace ZenlaZa
 
 		}
 		/// <summary>
-		/// Rebuilds servoPara from the last file loaded by LoadParasFromFile. It returns false even
-		/// when every section is converted, so callers should not test the result.
+		/// Rebuilds servoPara from the last file loaded by LoadParasFromFile. It returns true when
+		/// every section is converted.
 		/// </summary>
 		public bool Convert(ref Paras.AllParas servoPara)
 		{
@@ -170,7 +170,7 @@ namespace ZenlaZa
 				}
 
 			}
-			return false;
+			return true;
 		}
 
 		/// <summary>
@@ -205,10 +205,8 @@ namespace ZenlaZa
 		public bool FindOutAllParas()
 		{
 			DirectoryInfo dir = new DirectoryInfo(Application.StartupPath + "\\ParameterData");
-			FileInfo[] fi = dir.GetFiles("*.xml");
+			FileInfo[] fi = dir.Exists ? dir.GetFiles("*.xml") : null;
 			servoFileTable = new Dictionary<string, string>();
-			// GetFiles throws rather than returning null when the folder does not exist, so this
-			// false branch is not what reports a missing folder.
 			if (fi == null)
 			{
 				return false;
