@@ -170,15 +170,11 @@ namespace ZenlaZa.WinForms
         {
             System.Collections.ArrayList PortSelectTemp = new System.Collections.ArrayList();
             // Compares the current buffer with the assignments from the last read. The first
-            // difference flags the change and saves. If no row differs, the flag ends false.
+            // difference flags the change and saves. If no row differs, the flag is left as it is.
             UpdateList_Export(ref Buffer, out PortSelectTemp);
             for (int i = 0; i < PortSelectTemp.Count; i++)
             {
-                if ((int.Parse(PortSelect[i].ToString())) == (int.Parse(PortSelectTemp[i].ToString())))
-                {
-                    FrmMain.IsParaIsModify = false;
-                }
-                else
+                if ((int.Parse(PortSelect[i].ToString())) != (int.Parse(PortSelectTemp[i].ToString())))
                 {
                     FrmMain.IsParaIsModify = true;
                     SaveFile_Export();

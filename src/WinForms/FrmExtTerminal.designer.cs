@@ -139,6 +139,7 @@ namespace ZenlaZa.WinForms
             // 
             // timer1
             // 
+            this.timer1.Enabled = true;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
             // FrmExtTerminal
