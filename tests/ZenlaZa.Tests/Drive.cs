@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ZenlaZa.WinForms;
@@ -24,13 +23,11 @@ namespace ZenlaZa.Tests
         }
 
         /// <summary>
-        /// Puts the output-terminal values of the shipped parameter file back on the drive.
+        /// Puts the output-terminal values of the parameter file that Connect loaded back on the drive.
         /// </summary>
         public static void PutBackFileValues()
         {
-            Paras.AllParas paras = null;
-            new Deserialization().LoadParasFromFile(Path.Combine(Application.StartupPath, "ParameterData", "SD400.xml"), ref paras);
-            FrmMain.common.WriteMutipleDataToServo(1308, 11, paras.secs[5].paras.Skip(28).Select(p => (short)p.setValue).ToArray());
+            FrmMain.common.WriteMutipleDataToServo(1308, 11, FrmMain.common.FileParameter.paraSectionList[5].paraArr.Skip(28).Select(p => (short)p.valueSet).ToArray());
         }
     }
 }
