@@ -99,7 +99,7 @@ namespace ZenlaZa
 				
 				
 				
-				fs = new System.IO.FileStream(filePath, FileMode.Open);
+				fs = new System.IO.FileStream(filePath, FileMode.Open, FileAccess.Read);
 				servoParasInXML = (ServoParasInXML)xmlSer.Deserialize(CreateSafeReader(fs));
 
 				fs.Close();
@@ -224,7 +224,7 @@ namespace ZenlaZa
 
 					 
 
-					fs = new System.IO.FileStream(filePath, FileMode.Open);
+					fs = new System.IO.FileStream(filePath, FileMode.Open, FileAccess.Read);
 					ServoParasInXML parasInXML = (ServoParasInXML)xmlSer.Deserialize(CreateSafeReader(fs));
 
 					fs.Close();
@@ -283,7 +283,7 @@ namespace ZenlaZa
 
 
 
-				fs = new System.IO.FileStream(filePath, FileMode.Open);
+				fs = new System.IO.FileStream(filePath, FileMode.Open, FileAccess.Read);
 				ServoModels servoModels = (ServoModels)xmlSer.Deserialize(CreateSafeReader(fs));
 
 

@@ -11,6 +11,9 @@ namespace ZenlaZa.Tests
         public void ConnectNamesTheDriveAndLoadsItsParameterFile()
         {
             FrmMain.IsOnline = false;
+            // Another reader holds both files open and lets no one write them, as a read-only install does.
+            using (File.OpenRead(Path.Combine(Application.StartupPath, "ConfigDefault", "newServoModel.xml")))
+            using (File.OpenRead(Path.Combine(Application.StartupPath, "ParameterData", "SD400.xml")))
             using (FrmMain main = Drive.Connect())
             {
                 string status = ((StatusStrip)main.Controls["statusStrip1"]).Items["lblStatus"].Text;
