@@ -104,7 +104,7 @@ namespace ZenlaZa.WinForms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button3_Click(object sender, EventArgs e)
+        private void btWrite_Click(object sender, EventArgs e)
         {
             int status=0;
             short[] buffer = new short[FrmMain.common.ExportSingalNum];
@@ -125,7 +125,7 @@ namespace ZenlaZa.WinForms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button1_Click(object sender, EventArgs e)
+        private void btRead_Click(object sender, EventArgs e)
         {
             ReadData();
         }
@@ -134,7 +134,7 @@ namespace ZenlaZa.WinForms
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button4_Click(object sender, EventArgs e)
+        private void btInital_Click(object sender, EventArgs e)
         {
             DialogResult r = MessageBox.Show(ZenlaZa.MainClass.Language.lang_FrmExtTerminal.InitiParaIsSure, ZenlaZa.MainClass.Language.lang_FrmExtTerminal.OutPutTerminal, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             if (r == DialogResult.OK)
@@ -166,7 +166,7 @@ namespace ZenlaZa.WinForms
             }
         }
 
-        private void Form2_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmExtTerminal_FormClosing(object sender, FormClosingEventArgs e)
         {
             System.Collections.ArrayList PortSelectTemp = new System.Collections.ArrayList();
             // Compares the current buffer with the assignments from the last read. The first

@@ -113,7 +113,7 @@ namespace ZenlaZa.WinForms
             this.btInital.ForeColor = System.Drawing.SystemColors.MenuText;
             this.btInital.Name = "btInital";
             this.btInital.UseVisualStyleBackColor = true;
-            this.btInital.Click += new System.EventHandler(this.button4_Click);
+            this.btInital.Click += new System.EventHandler(this.btInital_Click);
             // 
             // btWrite
             // 
@@ -124,7 +124,7 @@ namespace ZenlaZa.WinForms
             this.btWrite.ForeColor = System.Drawing.SystemColors.MenuText;
             this.btWrite.Name = "btWrite";
             this.btWrite.UseVisualStyleBackColor = true;
-            this.btWrite.Click += new System.EventHandler(this.button3_Click);
+            this.btWrite.Click += new System.EventHandler(this.btWrite_Click);
             // 
             // btRead
             // 
@@ -135,7 +135,7 @@ namespace ZenlaZa.WinForms
             this.btRead.ForeColor = System.Drawing.SystemColors.MenuText;
             this.btRead.Name = "btRead";
             this.btRead.UseVisualStyleBackColor = true;
-            this.btRead.Click += new System.EventHandler(this.button1_Click);
+            this.btRead.Click += new System.EventHandler(this.btRead_Click);
             // 
             // timer1
             // 
@@ -159,7 +159,7 @@ namespace ZenlaZa.WinForms
             this.Name = "FrmExtTerminal";
             this.ShowIcon = false;
             this.Load += new System.EventHandler(this.FrmExtTerminal_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form2_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmExtTerminal_FormClosing);
             this.groupxs.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
