@@ -112,9 +112,9 @@ namespace ZenlaZa.WinForms
             {
                 buffer[i] = (short)Buffer[i];
             }
-            // Each word is sent as short with its bits unchanged, starting at address Add. A
+            // Each word is sent as short with its bits unchanged, starting at ExportAddress. A
             // nonzero status means the write failed.
-            status = FrmMain.common.WriteMutipleDataToServo((short)Add, FrmMain.common.ExportSingalNum, buffer);
+            status = FrmMain.common.WriteMutipleDataToServo((short)ExportAddress, FrmMain.common.ExportSingalNum, buffer);
             if (status != 0)
             {
                 MessageBox.Show(ZenlaZa.MainClass.Language.lang_FrmExtTerminal.WriteParaFalse, ZenlaZa.MainClass.Language.lang_FrmExtTerminal.OutPutTerminal, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -180,7 +180,7 @@ namespace ZenlaZa.WinForms
         private System.Windows.Forms.ComboBox cm_Temp;
         private System.Collections.ArrayList PortSelect;
         private readonly string[] SingleName_Total = { "COIN", "V-CMP", "TGON", "S-RDY", "CLT", "VLT", "BK", "WARN", "NEAR", "ALM", "Z" };
-        private readonly short Add=1308;
+        private readonly short ExportAddress=1308;
         private string[] PortSingalSet_Enable;
         private string[] PortSingalSet = { "0",
             ZenlaZa.MainClass.Language.lang_FrmExtTerminal.SI1PositiveSignal,
