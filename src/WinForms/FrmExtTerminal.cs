@@ -114,7 +114,7 @@ namespace ZenlaZa.WinForms
             }
             // Each word is sent as short with its bits unchanged, starting at ExportAddress. A
             // nonzero status means the write failed.
-            status = FrmMain.common.WriteMutipleDataToServo((short)ExportAddress, FrmMain.common.ExportSingalNum, buffer);
+            status = FrmMain.common.WriteMutipleDataToServo(ExportAddress, FrmMain.common.ExportSingalNum, buffer);
             if (status != 0)
             {
                 MessageBox.Show(ZenlaZa.MainClass.Language.lang_FrmExtTerminal.WriteParaFalse, ZenlaZa.MainClass.Language.lang_FrmExtTerminal.OutPutTerminal, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -168,13 +168,13 @@ namespace ZenlaZa.WinForms
 
         private void FrmExtTerminal_FormClosing(object sender, FormClosingEventArgs e)
         {
-            System.Collections.ArrayList PortSelectTemp = new System.Collections.ArrayList();
+            System.Collections.ArrayList PortSelectTemp;
             // Compares the current buffer with the assignments from the last read. The first
             // difference flags the change and saves. If no row differs, the flag is left as it is.
             UpdateList_Export(ref Buffer, out PortSelectTemp);
             for (int i = 0; i < PortSelectTemp.Count; i++)
             {
-                if ((int.Parse(PortSelect[i].ToString())) != (int.Parse(PortSelectTemp[i].ToString())))
+                if ((int)PortSelect[i] != (int)PortSelectTemp[i])
                 {
                     FrmMain.IsParaIsModify = true;
                     SaveFile_Export();
@@ -194,15 +194,15 @@ namespace ZenlaZa.WinForms
 
             if (index == 0)
             {
-                index = (short)(index / 2);
+                index = index / 2;
             }
             else if ((index % 2) == 1)
             {
-                index = (short)(1 + index / 2);
+                index = 1 + index / 2;
             }
             else
             {
-                index = (short)((index / 2) | 0x10);
+                index = (index / 2) | 0x10;
             }
             return index;
         }
