@@ -9,7 +9,7 @@ namespace ZenlaZa
 {
 	public class Deserialization
 	{
-		private const string conjuction = " & ";
+		private const string conjunction = " & ";
 		[System.Serializable]
 		public class ServoParasInXML
 		{
@@ -166,7 +166,7 @@ namespace ZenlaZa
 					{
 						servoPara.secs[i].paras[j].length = 1;
 					}
-					servoPara.secs[i].paras[j].address = ConvertAdderss(servoPara.secs[i].paras[j].name);
+					servoPara.secs[i].paras[j].address = ConvertAddress(servoPara.secs[i].paras[j].name);
 				}
 
 			}
@@ -175,9 +175,9 @@ namespace ZenlaZa
 
 		/// <summary>
 		/// Reads the second character of the name as one hex digit (the group) and the last two
-		/// characters as a decimal index. "P0A12" gives 0x0A * 256 + 12 = 2572.
+		/// characters as a decimal index. "P5-28" gives 5 * 256 + 28 = 1308.
 		/// </summary>
-		private int ConvertAdderss(string name)
+		private int ConvertAddress(string name)
 		{
 			int address= 0;
 			// The name must be at least three characters long, and the group and index must parse,
@@ -233,7 +233,7 @@ namespace ZenlaZa
 					{
 						for (int j = 0; j < parasInXML.InfoList[i].softWareVersion.Length; j++)
 						{
-							string xmlName = parasInXML.InfoList[i].model + conjuction + parasInXML.InfoList[i].softWareVersion[j].version;
+							string xmlName = parasInXML.InfoList[i].model + conjunction + parasInXML.InfoList[i].softWareVersion[j].version;
 							servoFileTable.Add(xmlName, f.FullName);
 						}
 					}
@@ -261,7 +261,7 @@ namespace ZenlaZa
 		{
 
 			string filename;
-			servoFileTable.TryGetValue(servoModel+conjuction+softwareVersion, out filename);
+			servoFileTable.TryGetValue(servoModel+conjunction+softwareVersion, out filename);
 
 			return filename;
 
