@@ -22,7 +22,7 @@ namespace ZenlaZa.MainClass
         private const int ReplyTimeout = 500;
 
         public readonly int ExportPointNum = 4;
-        public readonly int ExportSingalNum = 11;
+        public readonly int ExportSignalNum = 11;
         public Deserialization.ServoParasInXML FileParameter;
 
         private readonly SerialPort port = new SerialPort();
@@ -71,12 +71,12 @@ namespace ZenlaZa.MainClass
         {
             if (Buffer == null)
             {
-                Buffer = new ushort[ExportSingalNum];
+                Buffer = new ushort[ExportSignalNum];
             }
             return ReadDataFromServo(ExportAddress, Buffer);
         }
 
-        public int WriteMutipleDataToServo(short address, int num, short[] buffer)
+        public int WriteMultipleDataToServo(short address, int num, short[] buffer)
         {
             byte[] data = new byte[5 + num * 2];
             data[0] = (byte)(address >> 8);
@@ -92,9 +92,9 @@ namespace ZenlaZa.MainClass
             return Request(0x10, data, 4) == null ? -1 : 0;
         }
 
-        public void RestDefaultvalue()
+        public void RestoreDefaultValue()
         {
-            if (WriteMutipleDataToServo(RestoreAddress, 1, new short[] { RestoreCommand }) != 0)
+            if (WriteMultipleDataToServo(RestoreAddress, 1, new short[] { RestoreCommand }) != 0)
             {
                 MessageBox.Show(Language.lang_Common.RestoreFactoryFalse, Language.lang_FrmMain.Warning, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -14,11 +14,11 @@ namespace ZenlaZa.WinForms
             this.cm_Temp = new ComboBox();
             this.PortSelect = new System.Collections.ArrayList();
             // One "0" entry plus a normal and an inverted entry per terminal. ExportPointNum must
-            // be at most 4, since PortSingalSet holds 9 entries.
-            PortSingalSet_Enable = new string[FrmMain.common.ExportPointNum * 2 + 1];
+            // be at most 4, since PortSignalSet holds 9 entries.
+            PortSignalSet_Enable = new string[FrmMain.common.ExportPointNum * 2 + 1];
             for (int i = 0; i < FrmMain.common.ExportPointNum * 2 + 1; i++)
             {
-                this.PortSingalSet_Enable[i] = this.PortSingalSet[i];
+                this.PortSignalSet_Enable[i] = this.PortSignalSet[i];
             }
         }
 
@@ -35,8 +35,8 @@ namespace ZenlaZa.WinForms
             //初始化列表显示
             for (int i = 0; i < dataGridView1.Rows.Count; i++)
             {
-                // SingleName_Total has 11 names, so ExportSingalNum must not exceed 11.
-                dataGridView1.Rows[i].Cells[0].Value = SingleName_Total[i];
+                // SignalName_Total has 11 names, so ExportSignalNum must not exceed 11.
+                dataGridView1.Rows[i].Cells[0].Value = SignalName_Total[i];
                 dataGridView1.Rows[i].Cells[1].Value = cm_Temp.Items[(int)PortSelect[i]].ToString();
             }
         }
@@ -107,14 +107,14 @@ namespace ZenlaZa.WinForms
         private void btWrite_Click(object sender, EventArgs e)
         {
             int status=0;
-            short[] buffer = new short[FrmMain.common.ExportSingalNum];
-            for (int i = 0; i < FrmMain.common.ExportSingalNum; i++)
+            short[] buffer = new short[FrmMain.common.ExportSignalNum];
+            for (int i = 0; i < FrmMain.common.ExportSignalNum; i++)
             {
                 buffer[i] = (short)Buffer[i];
             }
             // Each word is sent as short with its bits unchanged, starting at ExportAddress. A
             // nonzero status means the write failed.
-            status = FrmMain.common.WriteMutipleDataToServo(ExportAddress, FrmMain.common.ExportSingalNum, buffer);
+            status = FrmMain.common.WriteMultipleDataToServo(ExportAddress, FrmMain.common.ExportSignalNum, buffer);
             if (status != 0)
             {
                 MessageBox.Show(ZenlaZa.MainClass.Language.lang_FrmExtTerminal.WriteParaFalse, ZenlaZa.MainClass.Language.lang_FrmExtTerminal.OutPutTerminal, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -139,7 +139,7 @@ namespace ZenlaZa.WinForms
             DialogResult r = MessageBox.Show(ZenlaZa.MainClass.Language.lang_FrmExtTerminal.InitiParaIsSure, ZenlaZa.MainClass.Language.lang_FrmExtTerminal.OutPutTerminal, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
             if (r == DialogResult.OK)
             {
-                FrmMain.common.RestDefaultvalue();
+                FrmMain.common.RestoreDefaultValue();
                 // Re-read after the reset so the grid shows the drive's default values.
                 ReadData();
             }
@@ -242,7 +242,7 @@ namespace ZenlaZa.WinForms
             try
             {
                 this.UpdateList_Export(ref Buffer, out PortSelect);
-                for (int i = 0; i < FrmMain.common.ExportSingalNum; i++)
+                for (int i = 0; i < FrmMain.common.ExportSignalNum; i++)
                 {
                     int index = PortIndex((int)PortSelect[i]);
                     // Decoding and encoding again gives the same low byte; the high byte is kept.
@@ -260,7 +260,7 @@ namespace ZenlaZa.WinForms
 
         private void DataGridViewSet()
         {
-            dataGridView1.RowCount = FrmMain.common.ExportSingalNum;
+            dataGridView1.RowCount = FrmMain.common.ExportSignalNum;
             dataGridView1.Columns[0].Width = 160;
             dataGridView1.Columns[1].Width = 190;
             // Column 1 is read-only so a value can be chosen only through the overlay combo.
@@ -275,9 +275,9 @@ namespace ZenlaZa.WinForms
         }
         private void Cmb_tempCollection()
         {
-            for (int i = 0; i < this.PortSingalSet_Enable.Length; i++)
+            for (int i = 0; i < this.PortSignalSet_Enable.Length; i++)
             {
-                cm_Temp.Items.Add(this.PortSingalSet_Enable[i]);
+                cm_Temp.Items.Add(this.PortSignalSet_Enable[i]);
             }
         }
         private void ReadData()
@@ -287,7 +287,7 @@ namespace ZenlaZa.WinForms
 
             for (int i = 0; i < dataGridView1.RowCount; i++)
             {
-                dataGridView1.Rows[i].Cells[0].Value = SingleName_Total[i];
+                dataGridView1.Rows[i].Cells[0].Value = SignalName_Total[i];
                 dataGridView1.Rows[i].Cells[1].Value = cm_Temp.Items[(int)PortSelect[i]].ToString();
             }
         }

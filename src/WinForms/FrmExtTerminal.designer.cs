@@ -179,10 +179,10 @@ namespace ZenlaZa.WinForms
         private ushort[] Buffer;
         private System.Windows.Forms.ComboBox cm_Temp;
         private System.Collections.ArrayList PortSelect;
-        private readonly string[] SingleName_Total = { "COIN", "V-CMP", "TGON", "S-RDY", "CLT", "VLT", "BK", "WARN", "NEAR", "ALM", "Z" };
+        private readonly string[] SignalName_Total = { "COIN", "V-CMP", "TGON", "S-RDY", "CLT", "VLT", "BK", "WARN", "NEAR", "ALM", "Z" };
         private readonly short ExportAddress=1308;
-        private string[] PortSingalSet_Enable;
-        private string[] PortSingalSet = { "0",
+        private string[] PortSignalSet_Enable;
+        private string[] PortSignalSet = { "0",
             ZenlaZa.MainClass.Language.lang_FrmExtTerminal.SI1PositiveSignal,
             ZenlaZa.MainClass.Language.lang_FrmExtTerminal.SI1InvertedSignal,
             ZenlaZa.MainClass.Language.lang_FrmExtTerminal.SI2PositiveSignal,

@@ -31,7 +31,7 @@ namespace ZenlaZa.Tests
             {
                 try
                 {
-                    Assert.Equal(0, FrmMain.common.WriteMutipleDataToServo(1308, 11, written));
+                    Assert.Equal(0, FrmMain.common.WriteMultipleDataToServo(1308, 11, written));
                     ushort[] buffer = null;
                     FrmMain.common.ReadExportInfo(ref buffer);
                     Assert.Equal(written.Select(v => (ushort)v), buffer);
@@ -50,7 +50,7 @@ namespace ZenlaZa.Tests
             {
                 try
                 {
-                    FrmMain.common.RestDefaultvalue();
+                    FrmMain.common.RestoreDefaultValue();
                     ushort[] buffer = null;
                     FrmMain.common.ReadExportInfo(ref buffer);
                     Assert.Equal(FrmMain.common.FileParameter.paraSectionList[5].paraArr.Skip(28).Select(p => (ushort)p.valueDef), buffer);
@@ -67,7 +67,7 @@ namespace ZenlaZa.Tests
         {
             using (Drive.Connect())
             {
-                Assert.NotEqual(0, FrmMain.common.WriteMutipleDataToServo(0x3000, 1, new short[] { 1 }));
+                Assert.NotEqual(0, FrmMain.common.WriteMultipleDataToServo(0x3000, 1, new short[] { 1 }));
                 Assert.True(FrmMain.IsOnline);
             }
         }
@@ -82,7 +82,7 @@ namespace ZenlaZa.Tests
                 File.WriteAllText(path, "[Serial]\nPortName=" + portName + "\nBaudRate=115200\nSlaveAddress=9\n");
 
                 Assert.True(FrmMain.common.OpenPort(new IniFile(path)));
-                Assert.NotEqual(0, FrmMain.common.WriteMutipleDataToServo(1308, 1, new short[] { 1 }));
+                Assert.NotEqual(0, FrmMain.common.WriteMultipleDataToServo(1308, 1, new short[] { 1 }));
                 Assert.False(FrmMain.IsOnline);
             }
         }

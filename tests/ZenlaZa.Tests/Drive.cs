@@ -27,7 +27,7 @@ namespace ZenlaZa.Tests
         /// </summary>
         public static void PutBackFileValues()
         {
-            FrmMain.common.WriteMutipleDataToServo(1308, 11, FrmMain.common.FileParameter.paraSectionList[5].paraArr.Skip(28).Select(p => (short)p.valueSet).ToArray());
+            FrmMain.common.WriteMultipleDataToServo(1308, 11, FrmMain.common.FileParameter.paraSectionList[5].paraArr.Skip(28).Select(p => (short)p.valueSet).ToArray());
         }
     }
 }
