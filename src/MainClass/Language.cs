@@ -170,7 +170,7 @@ namespace ZenlaZa.MainClass
         }
 
         /// <summary>
-        /// The external terminal group covers inputs SI1 to SI4 only. The internal terminal group
+        /// The output terminal group covers terminals SI1 to SI4 only. The input terminal group
         /// below covers SI1 to SI7. Adding a terminal means adding both a field and a key in the
         /// matching section.
         /// </summary>
